@@ -95,6 +95,7 @@ namespace CS.ZalmeTo.ILTEditor
             this.uxFillUpSidsToolStripMenuItem.Name = "uxFillUpSidsToolStripMenuItem";
             this.uxFillUpSidsToolStripMenuItem.Size = new System.Drawing.Size(212, 22);
             this.uxFillUpSidsToolStripMenuItem.Text = "Fill up SIDs";
+            this.uxFillUpSidsToolStripMenuItem.Click += new System.EventHandler(this.uxFillSidsToolStripButton_Click);
             // 
             // uxSaveNewSIDsToolStripMenuItem
             // 

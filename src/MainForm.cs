@@ -684,8 +684,8 @@ namespace CS.ZalmeTo.ILTEditor
         #region Sid methods
 
         /// <summary>
-        /// The SID is read by byte offset: 0 is the revision, 1 to 6 the authority, 7 the
-        /// subauthority count, and each subauthority is 4 little-endian bytes from offset 8. Any
+        /// The SID is read by byte offset: 0 is the revision, 1 the subauthority count, 2 to 7 the
+        /// big-endian authority, and each subauthority is 4 little-endian bytes from offset 8. Any
         /// read error shows a message and returns "".
         /// </summary>
         private string ConvertByteToStringSid(Byte[] sidBytes)
@@ -698,16 +698,16 @@ namespace CS.ZalmeTo.ILTEditor
                 // Add SID revision.
                 strSid.Append(sidBytes[0].ToString());
 
-                // Next six bytes are SID authority value.
-                if (sidBytes[6] != 0 || sidBytes[5] != 0)
+                // Bytes 2 to 7 are the SID authority value.
+                if (sidBytes[2] != 0 || sidBytes[3] != 0)
                 {
                     string strAuthority = "0x"
-                                                + string.Format("{0:2x}", sidBytes[1])
                                                 + string.Format("{0:2x}", sidBytes[2])
                                                 + string.Format("{0:2x}", sidBytes[3])
                                                 + string.Format("{0:2x}", sidBytes[4])
                                                 + string.Format("{0:2x}", sidBytes[5])
-                                                + string.Format("{0:2x}", sidBytes[6]);
+                                                + string.Format("{0:2x}", sidBytes[6])
+                                                + string.Format("{0:2x}", sidBytes[7]);
 
                     strSid.Append("-");
                     strSid.Append(strAuthority);
@@ -716,16 +716,16 @@ namespace CS.ZalmeTo.ILTEditor
                 else
                 {
                     // Add SID authority value.
-                    Int64 iVal = (Int32)(sidBytes[1]) +
-                                 (Int32)(sidBytes[2] << 8) +
-                                 (Int32)(sidBytes[3] << 16) +
+                    Int64 iVal = (Int32)(sidBytes[7]) +
+                                 (Int32)(sidBytes[6] << 8) +
+                                 (Int32)(sidBytes[5] << 16) +
                                  (Int32)(sidBytes[4] << 24);
                     strSid.Append("-");
                     strSid.Append(iVal.ToString());
                 }
 
                 // Get number of domain subauthorities.
-                int iSubAuth = Convert.ToInt32(sidBytes[7]);
+                int iSubAuth = Convert.ToInt32(sidBytes[1]);
                 int iIndex = 0;
 
                 // Loop through subauthorities.
@@ -910,7 +910,13 @@ namespace CS.ZalmeTo.ILTEditor
                 value = value.Split('\\')[count - 1];
             }
 
-            cell.Value = _netBIOSName + "\\" + value;
+            value = _netBIOSName + "\\" + value;
+
+            // Mono raises CellValueChanged again for an equal value, which would recurse forever.
+            if (!value.Equals(cell.Value))
+            {
+                cell.Value = value;
+            }
         }
 
         #endregion Helping methods
