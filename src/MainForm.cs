@@ -187,7 +187,7 @@ namespace CS.ZalmeTo.ILTEditor
             {
                 foreach (DataGridViewCell c in uxDataGridView.SelectedCells)
                 {
-                    if (c.Value != null)
+                    if (c.Value != null && !c.ReadOnly)
                     {
                         AddNetBiosNameToCellValue(c);
                     }
@@ -387,7 +387,15 @@ namespace CS.ZalmeTo.ILTEditor
 
                     #endregion set the proper textstrings
 
-                    objectDistinguishedNameList = GetObjectDistinguishedName(ObjectClass.group, ReturnType.ObjectSID, destinationNameOfGroup, ldapConnectionString);
+                    try
+                    {
+                        objectDistinguishedNameList = GetObjectDistinguishedName(ObjectClass.group, ReturnType.ObjectSID, destinationNameOfGroup, ldapConnectionString);
+                    }
+                    catch (NullReferenceException)
+                    {
+                        // the search failed and its message was shown, so the fill stops here
+                        break;
+                    }
 
                     // With several matches the user picks one. OK takes the choice, if any, and
                     // moves on to the next row.
@@ -513,7 +521,7 @@ namespace CS.ZalmeTo.ILTEditor
             }
 
             // Search errors are shown in a message box first. A null result then becomes the
-            // exception below, so the caller gets both the message and the exception.
+            // exception below, on which FillUpSids stops the fill.
             SearchResultCollection result = null;
 
             try
@@ -567,7 +575,11 @@ namespace CS.ZalmeTo.ILTEditor
                     }
 
                 }
+
+                de.Dispose();
             }
+
+            result.Dispose();
 
             directoryEntry.Close();
             directoryEntry.Dispose();
@@ -702,12 +714,12 @@ namespace CS.ZalmeTo.ILTEditor
                 if (sidBytes[2] != 0 || sidBytes[3] != 0)
                 {
                     string strAuthority = "0x"
-                                                + string.Format("{0:2x}", sidBytes[2])
-                                                + string.Format("{0:2x}", sidBytes[3])
-                                                + string.Format("{0:2x}", sidBytes[4])
-                                                + string.Format("{0:2x}", sidBytes[5])
-                                                + string.Format("{0:2x}", sidBytes[6])
-                                                + string.Format("{0:2x}", sidBytes[7]);
+                                                + string.Format("{0:x2}", sidBytes[2])
+                                                + string.Format("{0:x2}", sidBytes[3])
+                                                + string.Format("{0:x2}", sidBytes[4])
+                                                + string.Format("{0:x2}", sidBytes[5])
+                                                + string.Format("{0:x2}", sidBytes[6])
+                                                + string.Format("{0:x2}", sidBytes[7]);
 
                     strSid.Append("-");
                     strSid.Append(strAuthority);

@@ -199,15 +199,17 @@ namespace CS.ZalmeTo.ILTEditor.Tests
         }
 
         [Fact]
-        public void EditDestinationName_ReplacesTheTypedDomainWithTheNetBiosName()
+        public void EditDestinationName_ReplacesTheTypedDomainWithTheNetBiosNameInTheSelectedEditableCells()
         {
             WriteFile("Drives.xml", Drives(FilterGroup("OLD\\Sales", "S-1-5-21-1-2-3-1001")));
             BindingList<GroupPolicyObject> rows = OpenDirectory();
 
             Grid.CurrentCell = DestinationCell(0);
+            Grid["SourceNameOfGroup", 0].Selected = true;
             DestinationCell(0).Value = "OTHER\\Sales";
 
             Assert.Equal("EXAMPLE\\Sales", rows[0].DestinationNameOfGroup);
+            Assert.Equal("OLD\\Sales", rows[0].SourceNameOfGroup);
         }
 
         [Fact]
