@@ -18,7 +18,7 @@ namespace CS.ZalmeTo.ILTEditor
             InitializeComponent();
 
             _bindingList = new BindingList<GroupPolicyObject>();
-            _allADEntrires = new List<string>();
+            _allADEntries = new List<string>();
 
             // LogonServer has the form \\NAME, so dropping the first two characters leaves the
             // bare server name for the LDAP path.
@@ -66,7 +66,7 @@ namespace CS.ZalmeTo.ILTEditor
         /// <summary>
         /// This list is created but nothing in this class reads or adds to it.
         /// </summary>
-        private List<string> _allADEntrires;
+        private List<string> _allADEntries;
         private BindingList<GroupPolicyObject> _bindingList;
 
         private void uxOpenDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
