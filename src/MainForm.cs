@@ -728,16 +728,16 @@ namespace CS.ZalmeTo.ILTEditor
                 else
                 {
                     // Add SID authority value.
-                    Int64 iVal = (Int32)(sidBytes[7]) +
-                                 (Int32)(sidBytes[6] << 8) +
-                                 (Int32)(sidBytes[5] << 16) +
-                                 (Int32)(sidBytes[4] << 24);
+                    Int64 iVal = sidBytes[7] +
+                                 (sidBytes[6] << 8) +
+                                 (sidBytes[5] << 16) +
+                                 (sidBytes[4] << 24);
                     strSid.Append("-");
                     strSid.Append(iVal.ToString());
                 }
 
                 // Get number of domain subauthorities.
-                int iSubAuth = Convert.ToInt32(sidBytes[1]);
+                int iSubAuth = sidBytes[1];
                 int iIndex = 0;
 
                 // Loop through subauthorities.
