@@ -285,9 +285,7 @@ namespace CS.ZalmeTo.ILTEditor
 
                 while (xmlReader.Read())
                 {
-                    XmlNodeType nType = xmlReader.NodeType;
-
-                    switch (nType)
+                    switch (xmlReader.NodeType)
                     {
                         case XmlNodeType.Element:
                             {
@@ -657,11 +655,7 @@ namespace CS.ZalmeTo.ILTEditor
             }
 
             //Retrieve all elements inside doc (using * selects them all)
-            XmlNodeList elemList = null;
-
-            XmlElement root = doc.DocumentElement;
-
-            elemList = root.SelectNodes("//*");
+            XmlNodeList elemList = doc.DocumentElement.SelectNodes("//*");
 
             if (elemList != null)
             {
